@@ -19,11 +19,11 @@ namespace BL
             }
         }
 
-        public static void EliminarUsuario(int uidUsuarioId)
+        public static void EliminarUsuario(int intUsuarioId)
         {
             try
             {
-                DA.UsuarioDA.EliminarUsuario(uidUsuarioId);
+                DA.UsuarioDA.EliminarUsuario(intUsuarioId);
             }
             catch (Exception ex)
             {
@@ -117,12 +117,12 @@ namespace BL
             return dtbResultado;
         }
 
-        public static Usuario ObtenerDetalleUsuario(int uidUsuarioId)
+        public static Usuario ObtenerDetalleUsuario(int intUsuarioId)
         {
             Usuario oUsuario = null;
             try
             {
-                DataTable dtbUsuario = DA.UsuarioDA.ObtenerDetalleUsuario(uidUsuarioId);
+                DataTable dtbUsuario = DA.UsuarioDA.ObtenerDetalleUsuario(intUsuarioId);
                 if (dtbUsuario.Rows.Count > 0)
                 {
                     DataRow dtrRegistro = dtbUsuario.Rows[0];
@@ -162,12 +162,12 @@ namespace BL
             return dtbResultado;
         }
 
-        public static DataTable ObtenerUsuariosQA(int uidUsuarioId)
+        public static DataTable ObtenerUsuariosQA(int intUsuarioId)
         {
             DataTable dtbResultado = null;
             try
             {
-                dtbResultado = DA.UsuarioDA.ObtenerUsuariosQA(uidUsuarioId);
+                dtbResultado = DA.UsuarioDA.ObtenerUsuariosQA(intUsuarioId);
             }
             catch (Exception ex)
             {
